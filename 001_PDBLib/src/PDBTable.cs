@@ -81,15 +81,15 @@ namespace PDBLib {
 
         /// <summary>
         /// Prints at the current transform and returns false, leaving y unchanged, when the table
-        /// would pass 64 pixels above the page bottom. The caller then starts a new page and calls
+        /// would pass bottomMargin pixels above the page bottom. The caller then starts a new page and calls
         /// again. A hidden table counts as printed.
         /// </summary>
-        public bool Print(System.Drawing.Printing.PrintPageEventArgs pe, ref int y) 
+        public bool Print(System.Drawing.Printing.PrintPageEventArgs pe, ref int y, int bottomMargin)
         {
             if (!Visible) return true;
             int h = ExpandedHeight;
             // The fit test adds only the top margin; y then advances by both margins.
-            if (y + h + marginTop > pe.PageBounds.Bottom - 64) return false;
+            if (y + h + marginTop > pe.PageBounds.Bottom - bottomMargin) return false;
             h += marginTop + marginBottom;
             y += h;
             printing = true;

@@ -1343,7 +1343,7 @@ namespace PumpDB {
 
                             pdbCorpSelector.SetColumnLookup(0, prefsLookup);
                             pdbCorpSelector.SetColumnLookup(1, corpsLookup);
-                            pdbCorpSelector.SetColumnType(2, PDBTableViewer.ColumnType.CHECK);
+                            pdbCorpSelector.SetColumnType(2, PDBTableViewer.ColumnType.Select);
                             pdbCorpSelector.EndInit();
                         }
                     }
@@ -1371,12 +1371,12 @@ namespace PumpDB {
                     pdbResultList.SetColumnAlign(5, PDBTextAlign.Right);
                     pdbResultList.SetColumnAlign(6, PDBTextAlign.Right);
                     pdbResultList.SetColumnAlign(7, PDBTextAlign.Right);
-                    pdbResultList.SetColumnType(1, PDBTableViewer.ColumnType.TEXT_LEFT);
-                    pdbResultList.SetColumnType(2, PDBTableViewer.ColumnType.TEXT_LEFT);
-                    pdbResultList.SetColumnType(8, PDBTableViewer.ColumnType.LINK);
-                    pdbResultList.SetColumnType(9, PDBTableViewer.ColumnType.LINK);
-                    pdbResultList.SetColumnType(10, PDBTableViewer.ColumnType.HIDDEN);
-                    pdbResultList.SetColumnType(11, PDBTableViewer.ColumnType.HIDDEN);
+                    pdbResultList.SetColumnType(1, PDBTableViewer.ColumnType.StringClick);
+                    pdbResultList.SetColumnType(2, PDBTableViewer.ColumnType.StringClick);
+                    pdbResultList.SetColumnType(8, PDBTableViewer.ColumnType.Click);
+                    pdbResultList.SetColumnType(9, PDBTableViewer.ColumnType.Click);
+                    pdbResultList.SetColumnType(10, PDBTableViewer.ColumnType.Integer);
+                    pdbResultList.SetColumnType(11, PDBTableViewer.ColumnType.Integer);
 
                     // Only the eight visible data columns sort. Their order must match the
                     // column-name array in pdbResultList_MouseDown.
@@ -1659,7 +1659,7 @@ namespace PumpDB {
             pdbResultList.Focus();
 
             int c = 0, r = 0;
-            if (pdbResultList.GetHeaderCellAt(e.X, e.Y, ref c)) {
+            if (pdbResultList.GetHeaderCellAt(e.X, e.Y, out c)) {
                 if (!pdbResultList.GetSortable(c)) {
                     return;
                 }
@@ -1689,7 +1689,7 @@ namespace PumpDB {
                 return;
             }
 
-            if (!pdbResultList.GetCellAt(e.X, e.Y, ref c, ref r)) {
+            if (!pdbResultList.GetCellAt(e.X, e.Y, out c, out r)) {
                 return;
             }
 
@@ -1743,7 +1743,7 @@ namespace PumpDB {
                 return;
             }
             int c = 0;
-            if (!pdbCorpGrid.GetColumnAt(e.X, e.Y, ref c)) {
+            if (!pdbCorpGrid.GetColumnAt(e.X, e.Y, out c)) {
                 return;
             }
 
