@@ -81,8 +81,8 @@ namespace PDBLib {
 
         /// <summary>
         /// Prints at the current transform and returns false, leaving y unchanged, when the table
-        /// would pass bottomMargin pixels above the page bottom. The caller then starts a new page and calls
-        /// again. A hidden table counts as printed.
+        /// would pass bottomMargin pixels above the page bottom. The caller then starts a new page and
+        /// calls again. A hidden table counts as printed.
         /// </summary>
         public bool Print(System.Drawing.Printing.PrintPageEventArgs pe, ref int y, int bottomMargin)
         {
