@@ -231,6 +231,7 @@ public class PDBGrid : ControlWithScrollBars {
             strFormat.Alignment = StringAlignment.Far;
             break;
         }
+        using (strFormat)
         using (Brush brushText = new SolidBrush(this.ForeColor)) {
             g.DrawString(cells[c, r].text, Font, brushText, strRect, strFormat);
         }
@@ -255,8 +256,9 @@ public class PDBGrid : ControlWithScrollBars {
         for (int r = 0; r < nRow; r++) {
             height += cells[0, r].height;
         }
-        // These add to the current values and are not reset first. A second EndInit therefore
-        // increases the fixed sizes again.
+        // Summed again from 0 on each call, so a second EndInit gives the same fixed sizes.
+        fixedColumnWidth = 0;
+        fixedRowHeight = 0;
         for (int c = 0; c < nHdrCol; c++) {
             fixedColumnWidth += cells[c, 0].width;
         }

@@ -147,7 +147,9 @@ public class PDBPrefSelector : Control {
         rc.Offset(0, 4);
         StringFormat strFormat = new StringFormat();
         strFormat.Alignment = StringAlignment.Center;
-        g.DrawString(items[nth].name, Font, brushText, rc, strFormat);
+        using (strFormat) {
+            g.DrawString(items[nth].name, Font, brushText, rc, strFormat);
+        }
     }
     private void DrawFocus(Graphics g, int nth, Brush brush) {
         Rectangle rc = GetItemRect(nth);
@@ -194,7 +196,7 @@ public class PDBPrefSelector : Control {
     }
     /// <summary>
     /// Returns an empty string when the whole country is selected. With nothing selected the result
-    /// ends in "IN )", because the trim then removes the opening parenthesis.
+    /// ends in "IN ()", which matches no row.
     /// </summary>
     public string CreateSqlWhere(string colName) {
         if (IsAllSelected()) {
@@ -208,7 +210,7 @@ public class PDBPrefSelector : Control {
             }
         }
         // Drops the trailing comma after the last id, for example "IN (1,13,47)".
-        return str.Substring(0, str.Length - 1) + ")";
+        return str.TrimEnd(',') + ")";
     }
     protected override void Dispose(bool disposing) {
         if (disposing && (components != null)) {

@@ -146,6 +146,7 @@ namespace PDBLib {
                             case PDBTextAlign.Center: format.Alignment = StringAlignment.Center; break;
                             case PDBTextAlign.Right: format.Alignment = StringAlignment.Far; break;
                             }
+                            using (format)
                             using (Brush brush = new SolidBrush(ForeColor)) {
                                 DrawMultilineString(g, cells[c, r].text, Font, brush, textRect, format);
                             }

@@ -94,7 +94,8 @@ namespace PDBLib {
             // Row y matches PaintAll. The extra 1 from fixedRowHeight is taken back, so data rows
             // share the header's bottom border line.
             y = marginTop + fixedRowHeight - 1 - VerticalScroll.Value;
-            if (!ClientRectangle.Contains(xAt, yAt)) return false;
+            // Rows scrolled under the fixed header are hidden there, so the header hits none.
+            if (!ClientRectangle.Contains(xAt, yAt) || yAt < marginTop + fixedRowHeight) return false;
             for (int r = 0; r < nVisRow; r++) {
                 x = marginLeft - HorizontalScroll.Value;
                 for (int c = 0; c < nCol; c++) {
@@ -117,9 +118,8 @@ namespace PDBLib {
             col = 0;
             x = marginLeft - HorizontalScroll.Value;
             for (int c = 0; c < nCol; c++) {
-                // The header hit test uses y 0 and does not include marginTop or vertical scroll,
-                // so it matches the drawn header only when the top margin is 0.
-                Rectangle rect = new Rectangle(x, 0, columns[c].width, hdrRowHeight);
+                // The header stays at marginTop and ignores the vertical scroll, as in PaintAll.
+                Rectangle rect = new Rectangle(x, marginTop, columns[c].width, hdrRowHeight);
                 if (rect.Contains(xAt, yAt)) {
                     col = c;
                     return true;
@@ -195,6 +195,7 @@ namespace PDBLib {
             case PDBTextAlign.Center: format.Alignment = StringAlignment.Center; break;
             case PDBTextAlign.Right: format.Alignment = StringAlignment.Far; break;
             }
+            using (format)
             using (Brush brush = new SolidBrush(ForeColor)) {
                 DrawMultilineString(g, s, Font, brush, rect, format);
                 if (c == sortingCol)
@@ -250,6 +251,7 @@ namespace PDBLib {
                 }
                 // Keeps right-aligned digits off the right border.
                 if (columns[c].align == PDBTextAlign.Right) rect.Width--;
+                using (format)
                 using (Brush brush = new SolidBrush(ForeColor))
                     g.DrawString(s, Font, brush, rect, format);
             } else if (columns[c].type == ColumnType.Select) {
@@ -262,6 +264,7 @@ namespace PDBLib {
                 if ((int)value != 0) {
                     StringFormat format = new StringFormat();
                     format.Alignment = StringAlignment.Center;
+                    using (format)
                     using (Brush brush = new SolidBrush(ForeColor))
                         g.DrawString("◎", Font, brush, rect, format);
                 }
@@ -323,11 +326,11 @@ namespace PDBLib {
         }
 
         /// <summary>
-        /// Call after SetVisible to rebuild the display map. The map is sized to nRow the first
-        /// time only, so a later larger UpdateRowCount can overflow it.
+        /// Call after SetVisible to rebuild the display map. The map is sized to the capacity
+        /// from SetCount, so every row count up to it fits.
         /// </summary>
         public void UpdateVisibility() {
-            if (visibleRows == null) visibleRows = new int[nRow];
+            if (visibleRows == null || visibleRows.Length < capRow) visibleRows = new int[capRow];
             nVisRow = 0;
             for (int r = 0; r < nRow; r++)
                 if (visibleState[r]) visibleRows[nVisRow++] = r;
@@ -347,7 +350,8 @@ namespace PDBLib {
         /// </summary>
         public void UpdateRowCount(int rowCount) {
             nRow = rowCount;
-            // Shows all rows, but an existing visibleRows map is still used when painting.
+            // Shows all rows, so painting and hit tests no longer map through visibleRows.
+            visibleRows = null;
             nVisRow = nRow;
             height = hdrRowHeight + rowHeight * nVisRow + 1;
             // vertical scroll

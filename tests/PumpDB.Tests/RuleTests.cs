@@ -95,7 +95,7 @@ namespace PumpDB.Tests {
             using (PDBPrefSelector sel = new PDBPrefSelector()) {
                 Assert.Equal("", sel.CreateSqlWhere("c"));
                 sel.ClickAt(231, 135);
-                Assert.Equal("WHERE c IN )", sel.CreateSqlWhere("c"));
+                Assert.Equal("WHERE c IN ()", sel.CreateSqlWhere("c"));
                 sel.ClickAt(231, 135);
                 sel.ClickAt(63, 81); // 東京 is ignored while 全国 is selected
                 sel.ClickAt(231, 135);
@@ -160,6 +160,7 @@ namespace PumpDB.Tests {
                 Assert.True(grid.GetColumnAt(160, 5, out col));
                 Assert.Equal(2, col);
                 Assert.False(grid.GetColumnAt(20, 15, out col));
+                grid.EndInit();
                 grid.HorizontalScroll.Value = 100;
                 Assert.True(grid.GetColumnAt(60, 15, out col));
                 Assert.Equal(2, col);
@@ -175,6 +176,9 @@ namespace PumpDB.Tests {
                 viewer.SetColumnType(0, PDBTableViewer.ColumnType.Select);
                 for (int r = 0; r < 10; r++) viewer.SetValue(0, r, 0);
                 viewer.EndInit();
+                viewer.UpdateRowCount(3);
+                viewer.UpdateVisibility();
+                viewer.UpdateRowCount(10);
                 viewer.SetVisible(0, false);
                 viewer.SetVisible(1, false);
                 viewer.UpdateVisibility();
@@ -183,8 +187,13 @@ namespace PumpDB.Tests {
                 viewer.VerticalScroll.Value = 32;
                 viewer.ClickAt(10, 24);
                 Assert.Equal(1, viewer.GetValue(0, 4));
+                viewer.ClickAt(10, 8); // the header, over row 3 scrolled beneath it
+                Assert.Equal(0, viewer.GetValue(0, 3));
                 viewer.Call("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 24, -120 * 10));
                 Assert.Equal(viewer.VerticalScroll.Maximum - viewer.VerticalScroll.LargeChange + 1, viewer.VerticalScroll.Value);
+                viewer.UpdateRowCount(10); // every row shown again
+                viewer.ClickAt(10, 24);
+                Assert.Equal(1, viewer.GetValue(0, 0));
             }
         }
     }
