@@ -157,8 +157,9 @@ namespace PumpDB {
                 }
 
                 // int.Parse throws on non-numeric text. btnSearch_Click runs CheckInt on these
-                // fields before Search, but MainForm_Load and btnClear_Click reach Search with
-                // fields that are empty or cleared.
+                // fields before Search, and so do the prefecture and 流域／事業主体 handlers through
+                // it; MainForm_Load and btnClear_Click reach Search with fields that are empty or
+                // cleared.
                 this.nSta = (int.Parse(ySta) + csta) * 100 + int.Parse(mSta);
                 this.nEnd = (int.Parse(yEnd) + cend) * 100 + int.Parse(mEnd);
             }
@@ -583,8 +584,10 @@ namespace PumpDB {
                 matchesMakerAndNendo = new bool[maxID + 1];
             }
 
-            // With no prefecture selected, the result list is emptied without running a query.
+            // With no prefecture selected, the result list is emptied without running a query. The
+            // clause is kept too, so a later sort lists nothing either.
             if (pdbPrefSelector.IsAllDeselected()) {
+                sqlWhere = pdbPrefSelector.CreateSqlWhere("都道府県コード");
                 pdbResultList.UpdateRowCount(0);
                 lab件数.Text = "検索結果0件";
                 return;
@@ -1615,7 +1618,7 @@ namespace PumpDB {
             }
             pdbCorpSelector.UpdateVisibility();
 
-            Search();
+            btnSearch_Click(sender, e);
         }
 
         private void pdbCorpSelector_MouseDown(object sender, MouseEventArgs e) {
@@ -1631,7 +1634,7 @@ namespace PumpDB {
             }
             labSearchCorp.ForeColor = Color.Red;
             searchByCorp = true;
-            Search();
+            btnSearch_Click(sender, e);
         }
 
         private void labClearCorp_MouseDown(object sender, MouseEventArgs e) {
@@ -1645,7 +1648,7 @@ namespace PumpDB {
                 pdbCorpSelector.SetValue(2, i, 0);
             }
             pdbCorpSelector.Invalidate();
-            Search();
+            btnSearch_Click(sender, e);
         }
         #endregion
 

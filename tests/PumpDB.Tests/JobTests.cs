@@ -44,6 +44,9 @@ namespace PumpDB.Tests {
                 Assert.Equal(new[] { "東川南ポンプ場", "東川第一ポンプ場", "東川第二ポンプ場" }, form.Rows());
                 PDBTableViewer corps = form.Get<PDBTableViewer>("pdbCorpSelector");
                 Assert.Equal(new[] { false, true, false, false }, Enumerable.Range(0, 4).Select(corps.GetVisible));
+                form.Get<TextBox>("txt運転年Sta").Text = "x";
+                var seen = Ui.Answering(() => form.ClickOn("pdbPrefSelector", 21, 9), Ui.Press("OK")); // 北海道
+                Assert.Contains("入力された数値が正しくありません", seen.Single());
             }
         }
 
@@ -102,6 +105,9 @@ namespace PumpDB.Tests {
                 form.ClickResult(7, -1);
                 Assert.Equal("山田川河口ポンプ場", form.Rows().First());
                 Assert.False(list.Get<bool>("sortingAsc"));
+                form.ClickOn("pdbPrefSelector", 231, 135); // 全国 off: nothing selected
+                form.ClickResult(7, -1);
+                Assert.Empty(form.Rows());
             }
         }
 
