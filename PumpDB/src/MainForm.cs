@@ -548,8 +548,7 @@ namespace PumpDB {
 
             // Caps the window at 1280x728 and centres it on the primary screen. On a smaller
             // screen it takes the full screen size.
-            Rectangle scrArea = Screen.PrimaryScreen.Bounds;
-            int w = scrArea.Width;
+            int w = Screen.PrimaryScreen.Bounds.Width;
             this.Width = w <= 1280 ? w : 1280;
             int h = Screen.PrimaryScreen.Bounds.Height;
             this.Height = h <= 728 ? h : 728;
@@ -643,8 +642,8 @@ namespace PumpDB {
 
                 // 以下で、検索にマッチするレコードかどうか判別
                 if (
-                        Match1(rd, id) && // ポンプ場台帳のみで判別できる検索（高速）
-                        Match2(rd, id) // ポンプ設備画面から引っ張ってくる情報を含む検索（低速）
+                        MatchLedger(rd, id) && // ポンプ場台帳のみで判別できる検索（高速）
+                        MatchEquipment(rd, id) // ポンプ設備画面から引っ張ってくる情報を含む検索（低速）
                         ) {
 
                     pdbResultList.SetText(0, j, GetString(rd, 2));
@@ -687,7 +686,7 @@ namespace PumpDB {
             pdbResultList.Focus();
         }
 
-        private bool Match1(DbDataReader rd, int id) {
+        private bool MatchLedger(DbDataReader rd, int id) {
             string shisetsu = GetString(rd, "施設名");
             if (sShisetsu != "" && !shisetsu.Contains(sShisetsu)) {
                 return false;
@@ -726,7 +725,7 @@ namespace PumpDB {
             return true;
         }
 
-        private bool Match2(DbDataReader rd, int id) {
+        private bool MatchEquipment(DbDataReader rd, int id) {
             if (!gyoshaComp.Match(GetString(rd, "設計業者"), GetString(rd, "土木建築物施工業者"),
                     GetString(rd, "機械設備施工業者"), GetString(rd, "電気設備施工業者"),
                     GetString(rd, "運転管理業者"))) {
@@ -1215,7 +1214,7 @@ namespace PumpDB {
             conn.Close();
         }
 
-        private void  PrepareCorpGrid1(string tblName, int id, int col, int pos, int nCol, int nRow) {
+        private void PrepareCorpGridSubTable(string tblName, int id, int col, int pos, int nCol, int nRow) {
             DbCommand cmd = conn.CreateCommand();
             cmd.CommandText = "SELECT * FROM " + tblName + " WHERE MainID=" + id;
             DbDataReader rd = cmd.ExecuteReader();
@@ -1240,9 +1239,9 @@ namespace PumpDB {
             string res = "WHERE 自治体コード IN (";
             bool any = false;
             for (int i = 0; i < numCorp; ++i) {
-                bool e1 = pdbCorpSelector.GetVisible(i); // 画面に表示中である
-                bool e2 = pdbCorpSelector.GetValue(2, i) == 1; // （チェックボックス列に）チェックマークが付いている
-                if (e1 && e2) {
+                bool isShown = pdbCorpSelector.GetVisible(i); // 画面に表示中である
+                bool isTicked = pdbCorpSelector.GetValue(2, i) == 1; // （チェックボックス列に）チェックマークが付いている
+                if (isShown && isTicked) {
                     res += string.Format("{0},", pdbCorpSelector.GetValue(1, i));
                     any = true;
                 }
@@ -1306,7 +1305,7 @@ namespace PumpDB {
             {
                 {
                     // 都道府県テーブル生成
-                    for (int i = 0; i < 47; ++i) {
+                    for (int i = 0; i < prefs.Length; ++i) {
                         string pref = prefs[i];
                         // Every name except 北海道 loses its last character (都・府・県), so 青森県 is shown
                         // as 青森. Keys 1 to 47 follow the order of prefs.
@@ -1609,8 +1608,8 @@ namespace PumpDB {
             }
 
             // Indexed by prefecture code 1 to 47; slot 0 is unused.
-            bool[] selected = new bool[48];
-            for (int i = 1; i <= 47; ++i) {
+            bool[] selected = new bool[prefs.Length + 1];
+            for (int i = 1; i <= prefs.Length; ++i) {
                 selected[i] = pdbPrefSelector.IsSelected(i);
             }
             for (int i = 0; i < numCorp; i++) {
@@ -1910,7 +1909,7 @@ namespace PumpDB {
             // moves on to the next table; false means the page is full and the same table
             // continues on the next page.
             while (prPDBTables[prPDBTablesIndex].Print(e, ref y, 16)) {
-                if (++prPDBTablesIndex == 7) {
+                if (++prPDBTablesIndex == prPDBTables.Length) {
                     prPDBTablesIndex = 0;
                     // After the seventh table the next station starts, and printing stops after
                     // the last result row.
@@ -1937,7 +1936,7 @@ namespace PumpDB {
             e.Graphics.TranslateTransform(48, 48);
             int y = 48;
             while (prPDBTables[prPDBTablesIndex].Print(e, ref y, 64)) {
-                if (++prPDBTablesIndex == 7) {
+                if (++prPDBTablesIndex == prPDBTables.Length) {
                     return;
                 }
             }
@@ -2065,15 +2064,14 @@ namespace PumpDB {
 
                         int nRow = pdbResultList.GetRowCount();
                         for (int i = 0; i < nRow; ++i) {
-                            // Column 1 is 流域／事業主体, despite the variable name.
-                            string pref = pdbResultList.GetText(1, i);
+                            string corp = pdbResultList.GetText(1, i);
                             string fac = pdbResultList.GetText(2, i);
                             // Exports the full facility name, not the shortened one shown in the
                             // list.
                             if (facilityNameConvRev.ContainsKey(fac)) {
                                 fac = facilityNameConvRev[fac];
                             }
-                            writer.WriteLine(pref + "," + fac);
+                            writer.WriteLine(corp + "," + fac);
                         }
                     }
                 } catch (Exception) {
