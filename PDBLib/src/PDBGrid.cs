@@ -78,10 +78,10 @@ public class PDBGrid : ControlWithScrollBars {
             // columns slide under the header columns.
             x = marginLeft + fixedColumnWidth - 1 - HorizontalScroll.Value;
             for (int c = nHdrCol; c < nCol; c++) {
-                Rectangle displayRect = new Rectangle(x, y, colWidth, rowHeight);
+                Rectangle rect = new Rectangle(x, y, colWidth, rowHeight);
                 // Points over the fixed header columns never count, even where a scrolled body
                 // column lies beneath them.
-                if (xAt >= fixedColumnWidth && displayRect.Contains(xAt, yAt)) {
+                if (xAt >= fixedColumnWidth && rect.Contains(xAt, yAt)) {
                     col = c;
                     return true;
                 }

@@ -25,7 +25,8 @@ namespace PDBLib {
             public int height;
             public string text;
             public PDBTextAlign align;
-        } private Cell[,] cells;
+        }
+        private Cell[,] cells;
         private int nCol;
         private int nRow;
         private int width;

@@ -25,8 +25,7 @@ namespace PDBLib
         // Methods
         public int Add( PagerPage value )
         {
-            int index = List.Add( value );
-            return index;
+            return List.Add( value );
         }
 
         public void AddRange( PagerPage[] pages )
